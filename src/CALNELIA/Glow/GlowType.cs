@@ -1,0 +1,8 @@
+namespace CALNELIA.Glow
+{
+    public enum GlowType
+    {
+        Selective,
+        Fullscreen
+    }
+}
