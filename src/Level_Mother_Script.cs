@@ -20,13 +20,13 @@ public class Level_Mother_Script : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // Once the counter passes pauseTime it is set to -1, which stops both branches, so
+        // Once the counter reaches pauseTime it is set to -1, which stops both branches, so
         // movement and recording start only once.
         if (currentPauseTime > -1f && currentPauseTime < pauseTime)
         {
             currentPauseTime += Time.deltaTime;
         }
-        else if (currentPauseTime != -1f && currentPauseTime > pauseTime)
+        else if (currentPauseTime != -1f && currentPauseTime >= pauseTime)
         {
             gameManagerScript.playerMovementEnable = true;
             recordPathScript.RecordPathStart();

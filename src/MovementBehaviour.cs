@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class MovementBehaviour : MonoBehaviour
+{
+    public AudioSource musicAudio;
+
+    public void MusicStart()
+    {
+        musicAudio.Play();
+    }
+}
