@@ -4,7 +4,6 @@ using UnityEngine;
 public class Level
 {
     public GameObject bird = new("Bird");
-    public GameObject levelObject = new("Level");
     public MovementBehaviour movement;
     public Game_Manager_Script gameManager;
     public Level_Mother_Script mother;
@@ -15,6 +14,7 @@ public class Level
 
     public Level()
     {
+        GameObject levelObject = new("Level");
         movement = bird.AddComponent<MovementBehaviour>();
         movement.musicAudio = bird.AddComponent<AudioSource>();
         gameManager = levelObject.AddComponent<Game_Manager_Script>();
