@@ -55,7 +55,7 @@ public class Level_Ending_Script : MonoBehaviour
 
 			if(directionalLightObject.intensity <= newDirectionalIntensity)
 			{
-                
+				changeDirectionalLight = false;
 				// Only Child levels 1 and 2 advance to the next level; any other level or state
 				// goes to the introduction.
 				if(Game_Manager_Script.levelSelected == 1 && Game_Manager_Script.myGameState == Game_Manager_Script.GameState.LevelChild)

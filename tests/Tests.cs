@@ -73,9 +73,8 @@ public class Tests
         level.ending.LevelEndingStart();
         Assert.Equal(nextUse, levelUse);
         Assert.True(level.movement.musicAudio.isPlaying);
-        Frames(6);
-        Assert.Equal(0.25f, level.light.intensity);
-        Frames(1);
+        Frames(8);
+        Assert.Equal(0.125f, level.light.intensity);
         Assert.Equal(scene == null ? selected : selected + 1, levelSelected);
         Assert.Equal(scene, SceneManager.loadedScene);
         Assert.Equal(scene == null ? GameState.Introduction : state, myGameState);
