@@ -31,7 +31,7 @@ public class Record_Path_Script : MonoBehaviour
         {
             if (listOfPositionRunning)
             {
-                positionList.Add(new Vector3(playerObject.transform.position.x, playerObject.transform.position.y, playerObject.transform.position.z));
+                positionList.Add(playerObject.transform.position);
                 yield return new WaitForSeconds(recordingFrequency);
             }
             else
